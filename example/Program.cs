@@ -1,4 +1,4 @@
-// Does the mod loader's part; a number argument is a player's speed, any other word a flag.
+// The mod loader's part; a number is a player's speed, any other word a flag.
 using System;
 using Celeste;
 using Celeste.Mod;

@@ -36,6 +36,8 @@ public class mtcModule : EverestModule {
                 Engine.TimeRate = Engine.TimeRateB;
             }
 
+        } else {
+            Engine.TimeRate = 1f;
         }
         orig(self);
 
@@ -48,6 +50,6 @@ public class mtcModule : EverestModule {
     /// <summary>
     /// Removes the same delegate added in Load.
     /// </summary>
-    public override void Unload() { On.Celeste.Player.Update -= dilation; }
+    public override void Unload() { On.Celeste.Player.Update -= dilation; Engine.TimeRate = 1f; }
 
 }

@@ -22,7 +22,8 @@ namespace Celeste {
 
     public class Player {
         public System.Numerics.Vector2 Speed;
-        public void Update() => On.Celeste.Player.Run(this);
+        // orig, the game's own update, is empty.
+        public void Update() => On.Celeste.Player.Update?.Invoke(player => { }, this);
     }
 }
 
@@ -30,10 +31,7 @@ namespace On.Celeste {
     public static class Player {
         public delegate void orig_Update(global::Celeste.Player self);
         public delegate void hook_Update(orig_Update orig, global::Celeste.Player self);
-        public static event hook_Update Update;
-
-        // orig, the game's own update, is empty here.
-        internal static void Run(global::Celeste.Player self) => Update?.Invoke(player => { }, self);
+        public static hook_Update Update;
     }
 }
 

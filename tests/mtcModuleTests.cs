@@ -25,9 +25,11 @@ public class mtcModuleTests : System.IDisposable {
     }
 
     [Fact]
-    public void FlagOrUnloadKeepsRate() {
-        Assert.Equal(0.75f, Rate(2000, "classicalmechanics"));
+    public void FlagOrUnloadResetsRate() {
+        Assert.Equal(1f, Rate(2000, "classicalmechanics"));
+        Rate(2000);
         module.Unload();
+        Assert.Equal(1f, Engine.TimeRate);
         Assert.Equal(0.75f, Rate(2000));
     }
 }

@@ -48,7 +48,7 @@ public class mtcModule : EverestModule {
     }
 
     /// <summary>
-    /// Removes the same delegate added in Load.
+    /// Removes the same delegate added in Load and restores normal time.
     /// </summary>
     public override void Unload() { On.Celeste.Player.Update -= dilation; Engine.TimeRate = 1f; }
 

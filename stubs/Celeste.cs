@@ -22,7 +22,6 @@ namespace Celeste {
 
     public class Player {
         public System.Numerics.Vector2 Speed;
-        // orig, the game's own update, is empty.
         public void Update() => On.Celeste.Player.Update?.Invoke(player => { }, this);
     }
 }

@@ -2,7 +2,8 @@
 using System;
 
 namespace Monocle {
-    public class Scene { }
+    public class Scene {
+    }
 
     public static class Engine {
         public static Scene Scene;
@@ -41,9 +42,14 @@ namespace Celeste.Mod {
         public static void SetLogLevel(string tag, LogLevel level) { }
     }
 
-    public class EverestModuleSettings { }
-    public class EverestModuleSession { }
-    public class EverestModuleSaveData { }
+    public class EverestModuleSettings {
+    }
+
+    public class EverestModuleSession {
+    }
+
+    public class EverestModuleSaveData {
+    }
 
     public abstract class EverestModule {
         public EverestModuleSettings _Settings;

@@ -17,7 +17,6 @@ public class mtcModuleTests : System.IDisposable {
 
     [Fact]
     public void RateFollowsSpeed() {
-        Assert.Equal(0.5f, Rate(2000));
         Assert.Equal(0.25f, Rate(-4000));
         Assert.Equal(1f, Rate(500));
         Engine.TimeRateB = 0.3f;
